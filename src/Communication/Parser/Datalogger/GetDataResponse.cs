@@ -1,0 +1,14 @@
+using SOLRIBEX.Communication.Base.Datalogger;
+using SOLRIBEX.Communication.Model.Datalogger;
+using MITEZA_Communication_001.Model;
+using MITEZA_Communication_001.Parser;
+
+namespace SOLRIBEX.Communication.Parser.Datalogger
+{
+    /// <summary>
+    /// Adds no members, so a data-log reply is parsed entirely by the inherited ParseInfo logic.
+    /// </summary>
+    public class GetDataResponse : ParseInfo
+    {
+    }
+}

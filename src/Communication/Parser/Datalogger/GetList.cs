@@ -1,0 +1,16 @@
+using MITEZA_SESSION_001.Data;
+
+namespace SOLRIBEX.Communication.Parser.Datalogger
+{
+  public class GetList
+  {
+
+    /// <summary>
+    /// Builds a session list from the raw response bytes.
+    /// </summary>
+    public static GetListResponse Parse(byte[] response) {
+
+      return null;
+    }
+  }
+}

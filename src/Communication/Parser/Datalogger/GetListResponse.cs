@@ -1,0 +1,14 @@
+using SOLRIBEX.Communication.Base.Datalogger;
+using SOLRIBEX.Communication.Model.Datalogger;
+using MITEZA_Communication_001.Model;
+using MITEZA_Communication_001.Parser;
+
+namespace SOLRIBEX.Communication.Parser.Datalogger
+{
+    /// <summary>
+    /// Empty body; replies listing stored logs rely wholly on ParseInfo for parsing.
+    /// </summary>
+    public class GetListResponse : ParseInfo
+    {
+    }
+}

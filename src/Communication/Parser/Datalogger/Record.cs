@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+using MITEZA_SESSION_001.Data;
+
+namespace SOLRIBEX.Communication.Parser.Datalogger
+{
+  /// <summary>
+  /// Header of one recorded session: time span, point and channel counts, per-channel units and
+  /// info.
+  /// </summary>
+  public class Record {
+    public DateTime StartDate;
+    public DateTime StopDate;
+    public UInt32 NumberOfDataPoints;
+    public UInt32 NumberOfChannels;
+    public List<String> ChannelUnits;
+    public List<String> ChannelInfo;
+  }
+}

@@ -1,0 +1,14 @@
+using MITEZA_SESSION_002.Database;
+using MITEZA_SESSION_002.Data;
+
+namespace SOLRIBEX.Database
+{
+  public class Database
+  {
+    public static void Init()
+    {
+      // Relative name, so the file resolves against the process working directory.
+      Configuration.FileName = "database.sqlite";
+    }
+  }
+}
