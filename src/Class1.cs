@@ -45,6 +45,11 @@ namespace SOLRIBEX
 		/// </summary>
 		public bool RunningThreadCheckSerialPort;
 
+		/// <summary>
+		/// Command payload shared by the settings code: its bytes are written before a command is sent.
+		/// </summary>
+		public byte[] Buffer = new byte[16];
+
 		public event EventHandler OnNewLiveValue;
 
 		public event EventHandler OnDeviceUnplug;
@@ -82,10 +87,11 @@ namespace SOLRIBEX
 		{
 			get
 			{
-				return null;
+				return this.communication;
 			}
 			set
 			{
+				this.communication = value;
 			}
 		}
 
@@ -139,10 +145,11 @@ namespace SOLRIBEX
 		{
 			get
 			{
-				return null;
+				return this.deviceSettings;
 			}
 			set
 			{
+				this.deviceSettings = value;
 			}
 		}
 
@@ -166,6 +173,25 @@ namespace SOLRIBEX
 
 		private void OnConnectionLost(object sender, EventArgs e)
 		{
+			this.OnDeviceUnplug?.Invoke(this, e);
+		}
+
+		/// <summary>
+		/// Sends command[0] as main code, command[1] as sub code and the rest as data. Returns the
+		/// reply cut to its length, or null when the call fails.
+		/// </summary>
+		public byte[] ExecCommand(byte[] command)
+		{
+			byte[] data = new byte[command.Length - 2];
+			Array.Copy(command, 2, data, 0, data.Length);
+			byte[] response = new byte[256];
+			uint responseLength = (uint)response.Length;
+			if (Wrapper.SendDirectCommand(Wrapper.SesVar.SESSION_HANDLE, command[0], command[1], data, (uint)data.Length, response, ref responseLength) != 0)
+			{
+				return null;
+			}
+			Array.Resize(ref response, (int)responseLength);
+			return response;
 		}
 
 		public Measurment GetLiveMeasurment()

@@ -49,6 +49,18 @@ namespace SOLRIBEX
 			return null;
 		}
 
+		public static string TempDir = System.IO.Path.GetTempPath();
+
+		public static void MouseWait()
+		{
+			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+		}
+
+		public static void MouseNormal()
+		{
+			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+		}
+
 		public Globals()
 		{
 		}
@@ -76,12 +88,20 @@ namespace SOLRIBEX
 			SOLRIBEX
 		}
 
-		public enum Time
+		/// <summary>
+		/// Timing of one channel; the registry keeps it as "avg_peak_holdMax_holdMin_alarmDly".
+		/// </summary>
+		public class Time
 		{
-			Seconds,
-			Minute,
-			Hour,
-			Day
+			public int AvgTime;
+
+			public int PeakTime;
+
+			public int HoldMaxTime;
+
+			public int HoldMinTime;
+
+			public int AlarmDlyTime;
 		}
 	}
 

@@ -4,37 +4,23 @@ using System.Windows.Forms;
 using System.Runtime;
 using System.Drawing;
 using MITEZA_FLASH_001;
-using MITEZA_Settings_001;
 using MITEZA_GLOBALS_001;
 using MITEZA_SESSION_002;
 using MITEZA_MSG_001;
-using MITEZA_LOCDAT_002;
-using dotMath018;
 using SOLRIBEX.Data;
-using SOLRIBEX.Language;
 using Newtonsoft.Json;
 using MITEZA_Communication_001;
 using SOLRIBEX.Database.Colors;
-using MITEZA_PdfReport_001.Data.Colors;
 using MITEZA_PdfReport_001.Data;
 using MITEZA_PdfReport_001.Data.Statistics;
-using SOLRIBEX.Globals;
 using System.Windows.Forms.DataVisualization.Charting;
-using MITEZA_XY_CHART_001;
 using MITEZA_PdfReport_001;
 using MITEZA_PdfReport_001.Report;
 using MITEZA_MAINFORM_MANUAL_002;
-using MITEZA_SplashScreen_002;
-using MITEZA_CHART_001;
-using MITEZA_PdfReport_001.DB;
 
 
 using SOLRIBEX.Database;
 using System.Drawing.Imaging;
-using SOLRIBEX.Forms;
-using MITEZA_SESSION_002.Base;
-using DORLEDEX_COMPONENT_001;
-using DORLEDEX_COMPONENT_001.Buttons;
 
 
 namespace SOLRIBEX
@@ -80,6 +66,14 @@ namespace SOLRIBEX
 		#endregion
 
 		#region CONSTRUKTOR
+
+		public fmMain()
+		{
+			InitializeComponent();
+			Database.Database.Init();
+			Settings.Units.LoadFromRegistry();
+			ChartColors = ColorHelper.Get();
+		}
 
 		#endregion
 

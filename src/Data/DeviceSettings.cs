@@ -1,12 +1,14 @@
+using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using MITEZA_GLOBALS_001;
 using SOLRIBEX.Data;
 using SOLRIBEX.Dialogs;
 using SOLRIBEX.LocData;
-using SOLRIBEX.Settings.Alarm;
-using SOLRIBEX.Settings.Sensor;
-using SOLRIBEX.Settings.Units;
+using static SOLRIBEX.Settings.Alarm;
+using static SOLRIBEX.Settings.Sensor;
+using static SOLRIBEX.Settings.Units;
 using Type = SOLRIBEX.Settings.Sensor.Type;
 
 namespace SOLRIBEX.Data;
@@ -211,15 +213,15 @@ public class DeviceSettings
                     b.Add((byte)'U');
                     switch (newSettings.TemperatureUnit)
                     {
-                        case TemperatureUnit.Celsius:
+                        case TemperatureUnit.C:
                             b.Add(0xf4);
                             b.Add(0x03);
                             break;
-                        case TemperatureUnit.Fahrenheit:
+                        case TemperatureUnit.F:
                             b.Add(0xf5);
                             b.Add(0x03);
                             break;
-                        case TemperatureUnit.Kelvin:
+                        case TemperatureUnit.K:
                             b.Add(0xf6);
                             b.Add(0x03);
                             break;
@@ -371,16 +373,16 @@ public class DeviceSettings
                     b.Add((byte)'1');
                     switch (newSettings.ThermocoupleTypeCh1)
                     {
-                        case ThermocoupleType.K:
+                        case ThermocoupleType.Type_K:
                             b.Add(1);
                             break;
-                        case ThermocoupleType.T:
+                        case ThermocoupleType.Type_T:
                             b.Add(2);
                             break;
-                        case ThermocoupleType.J:
+                        case ThermocoupleType.Type_J:
                             b.Add(3);
                             break;
-                        case ThermocoupleType.E:
+                        case ThermocoupleType.Type_E:
                             b.Add(4);
                             break;
                     }
@@ -393,16 +395,16 @@ public class DeviceSettings
                     b.Add((byte)'2');
                     switch (newSettings.ThermocoupleTypeCh2)
                     {
-                        case ThermocoupleType.K:
+                        case ThermocoupleType.Type_K:
                             b.Add(1);
                             break;
-                        case ThermocoupleType.T:
+                        case ThermocoupleType.Type_T:
                             b.Add(2);
                             break;
-                        case ThermocoupleType.J:
+                        case ThermocoupleType.Type_J:
                             b.Add(3);
                             break;
-                        case ThermocoupleType.E:
+                        case ThermocoupleType.Type_E:
                             b.Add(4);
                             break;
                     }
@@ -415,16 +417,16 @@ public class DeviceSettings
                     b.Add((byte)'3');
                     switch (newSettings.ThermocoupleTypeCh3)
                     {
-                        case ThermocoupleType.K:
+                        case ThermocoupleType.Type_K:
                             b.Add(1);
                             break;
-                        case ThermocoupleType.T:
+                        case ThermocoupleType.Type_T:
                             b.Add(2);
                             break;
-                        case ThermocoupleType.J:
+                        case ThermocoupleType.Type_J:
                             b.Add(3);
                             break;
-                        case ThermocoupleType.E:
+                        case ThermocoupleType.Type_E:
                             b.Add(4);
                             break;
                     }
@@ -437,16 +439,16 @@ public class DeviceSettings
                     b.Add((byte)'4');
                     switch (newSettings.ThermocoupleTypeCh4)
                     {
-                        case ThermocoupleType.K:
+                        case ThermocoupleType.Type_K:
                             b.Add(1);
                             break;
-                        case ThermocoupleType.T:
+                        case ThermocoupleType.Type_T:
                             b.Add(2);
                             break;
-                        case ThermocoupleType.J:
+                        case ThermocoupleType.Type_J:
                             b.Add(3);
                             break;
-                        case ThermocoupleType.E:
+                        case ThermocoupleType.Type_E:
                             b.Add(4);
                             break;
                     }

@@ -50,11 +50,10 @@ namespace SOLRIBEX.Data
     {
       get
       {
-        return false;
+        return base.GetProperty("ShowDots") == true.ToString();
       }
       set
       {
-        // The getter always returns false; the written value is only stored as a session property.
         base.SetProperty("ShowDots", value.ToString());
       }
     }
@@ -70,9 +69,10 @@ namespace SOLRIBEX.Data
       Statistics = new List<Statistics>();
       ShowInGraphList = new List<bool>();
 
-      // Both constructors attach the same handlers, so loading a file refreshes channel limits and
-      // export always uses Values.
+      // Both constructors attach the same handlers, so loading a file refreshes the statistics and
+      // the PDF report, and export always uses Values.
       this.OnRead += Measurment_OnRead;
+      this.OnRead += RefreshPdf;
       this.OnExportDataNeeded += Measurment_OnExportDataNeeded;
     }
     /// <summary>Costructor with a specified name</summary>
@@ -85,6 +85,7 @@ namespace SOLRIBEX.Data
       ShowInGraphList = new List<bool>();
 
       this.OnRead += Measurment_OnRead;
+      this.OnRead += RefreshPdf;
       this.OnExportDataNeeded += Measurment_OnExportDataNeeded;
     } 
 
@@ -100,7 +101,7 @@ namespace SOLRIBEX.Data
 
       for (int index = 0; index < Channels.Count; index++)
       {
-        if (Channels[index].ShowInGraph)
+        if (Channels[index] != Globals.Channels.NotFound)
           ShowInGraphList.Add(true);
         else
           ShowInGraphList.Add(false);
@@ -111,34 +112,31 @@ namespace SOLRIBEX.Data
 
     private void Measurment_OnRead(object sender, MITEZA_SESSION_002.FileData.DataMitezaFileEventArgs e)
     {
-      foreach (Globals.Channels channel in Channels)
-      {
-        channel.LoadLimits();
-      }
+      // A channel's limits are its statistics.
+      CalculateStatistics();
     }
     public StatisticsValue GetStatistics(Globals.Channels channel, string name)
     {
-      return null;
+      return Statistics.Find(x => x.Channel == channel)?.GetStatistics(name);
     }
     /// <summary>It generates the object Statistics for each channel</summary>
     public void CalculateStatistics()
     {
+      Statistics.Clear();
       int index = 0;
-      // Each channel index is passed on as the column to read in every row's
-      // CollectionChannelValue, so channel order must match the column order of the values.
+      // Each channel index is passed on as the column to read in every row's Values, so channel
+      // order must match the column order of the values.
       foreach (Globals.Channels channel in Channels)
       {
         List<Value> values = new List<Value>();
 
         foreach (Value value in Values)
         {
-          foreach (ChannelValue channelValue in value.CollectionChannelValue)
-            if (channelValue.ID == channel.ID)
-              values.Add(value);
+          if (value.Values.Count > index)
+            values.Add(value);
         }
 
-        // Statistics is added to and not cleared, so each call adds another set per channel.
-        Statistics.Add(new Statistics(channel.Description, channel, values, index));
+        Statistics.Add(new Statistics(channel.ToString(), channel, values, index));
 
         index++;
       }
@@ -159,14 +157,14 @@ namespace SOLRIBEX.Data
     private void Measurment_OnExportDataNeeded(object sender, MITEZA_SESSION_002.Export.ExportDataNeededEventArgs e)
     {
       e.Data = Values;
-      // One header entry per row holds that row's channel count as text, not a channel name.
-      e.Header = new string[Values.Count];
-      for (int x = 0; x < Values.Count; x++)
-        e.Header[x] = Values[x].CollectionChannelValue.Count.ToString();
+      // One header entry per channel: its name.
+      e.Header = new string[Channels.Count];
+      for (int x = 0; x < Channels.Count; x++)
+        e.Header[x] = Channels[x].ToString();
     }
 
     /// <summary>
-    /// indexChannel picks the column inside each row; comparison is on Value1 only, and any other
+    /// indexChannel picks the column inside each row's Values, and any other
     /// order leaves TableValues as it is.
     /// </summary>
     public void SortValues(int indexChannel, SortOrder order)
@@ -175,16 +173,16 @@ namespace SOLRIBEX.Data
       {
         if (order == SortOrder.Ascending)
           TableValues.Sort((x, y) =>
-                            x.CollectionChannelValue[indexChannel].Value1
+                            x.Values[indexChannel]
                               .CompareTo(
-                                              y.CollectionChannelValue[indexChannel].Value1
+                                              y.Values[indexChannel]
                                           )
                            );
         else if (order == SortOrder.Descending)
           TableValues.Sort((x, y) =>
-                             y.CollectionChannelValue[indexChannel].Value1
+                             y.Values[indexChannel]
                                .CompareTo(
-                                           x.CollectionChannelValue[indexChannel].Value1
+                                           x.Values[indexChannel]
                                           )
                            );
 

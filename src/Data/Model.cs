@@ -1,5 +1,4 @@
 using System;
-using SOLRIBEX.Globals;
 namespace SOLRIBEX.Data
 {
   /// <summary>

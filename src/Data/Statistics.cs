@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SOLRIBEX.Globals;
+using static SOLRIBEX.Globals;
 namespace SOLRIBEX.Data
 {
   /// <summary>
@@ -32,29 +32,29 @@ namespace SOLRIBEX.Data
     #region [Public Methods]
     public StatisticsValue GetStatistics(string name)
     {
-      return null;
+      return Values.Find(x => x.Name == name);
     }
     public void Calc()
     {
       // Index selects the column in each row, so every row needs at least Index + 1 channel
       // values.
       var data = from x in DataValues
-                   select x.CollectionChannelValue[this.Index];
+                   select x.Values[this.Index];
 
       StatisticsValue avg = new StatisticsValue();
       avg.Name = "Average";
       // Average, Max and Min throw on an empty list, so a channel with no rows fails here.
-      avg.Value = data.Average(x => x.Value1);
+      avg.Value = data.Average();
       avg.Type = typeof(double);
 
       StatisticsValue max = new StatisticsValue();
       max.Name = "Maximum";
-      max.Value = data.Max(x => x.Value1);
+      max.Value = data.Max();
       max.Type = typeof(double);
 
       StatisticsValue min = new StatisticsValue();
       min.Name = "Minimum";
-      min.Value = data.Min(x => x.Value1);
+      min.Value = data.Min();
       min.Type = typeof(double);
 
       StatisticsValue std = new StatisticsValue();
@@ -62,8 +62,8 @@ namespace SOLRIBEX.Data
       // 1.
       std.Name = "Std";
       std.Value = Math.Sqrt(
-        data.Sum(m =>(m.Value1 - (double)avg.Value) *
-        (m.Value1 - (double)avg.Value) / data.Count()));
+        data.Sum(m =>(m - (double)avg.Value) *
+        (m - (double)avg.Value) / data.Count()));
       std.Type = typeof(double);
 
       // Order is fixed as Average, Maximum, Minimum, Std for readers using position.

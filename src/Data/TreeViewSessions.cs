@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using MITEZA_SESSION_002.Data;
 using MITEZA_SESSION_002.Database;
 using MITEZA_SESSION_002.Presentation;
 

@@ -1,5 +1,4 @@
 using MITEZA_SESSION_002.Database;
-using MITEZA_SESSION_002.Data;
 
 namespace SOLRIBEX.Database
 {

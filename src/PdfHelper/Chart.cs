@@ -8,8 +8,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 using MITEZA_GLOBALS_001;
 using SOLRIBEX.Data;
 using MITEZA_PdfReport_001;
-using MITEZA_PdfReport_001.Data.Barcode;
-using MITEZA_PdfReport_001.Elements.Style;
 using MITEZA_PdfReport_001.Report;
 
 namespace SOLRIBEX.PdfHelper;
@@ -42,55 +40,9 @@ public class Chart
         ch.ChartAreas["Main"].AxisY.LabelStyle.ForeColor = Color.Black;
 
         var color = System.Drawing.Color.Black;
-        // Only the line colour depends on the channel. Channels listed with a bare break keep the
-        // initial black, the same as the default branch.
+        // The four thermocouple channels of this product all keep the initial black.
         switch (channel)
         {
-            case Globals.Channels.Aux1:
-            case Globals.Channels.Aux2:
-            case Globals.Channels.Aux3:
-            case Globals.Channels.Aux4:
-            case Globals.Channels.Aux5:
-            case Globals.Channels.Aux6:
-            case Globals.Channels.Aux7:
-            case Globals.Channels.Aux8:
-            case Globals.Channels.Aux9:
-                color = Color.Lime;
-                break;
-            case Globals.Channels.InternalTemperature:
-                color = Color.Purple;
-                break;
-            case Globals.Channels.HysteresisUpper:
-                color = Color.Blue;
-                break;
-            case Globals.Channels.HysteresisLower:
-                color = Color.Red;
-                break;
-            case Globals.Channels.HeatIndex:
-            case Globals.Channels.DewPoint:
-            case Globals.Channels.CoolingZoneTemperature:
-            case Globals.Channels.CoolingDownTime:
-            case Globals.Channels.HeatingZoneTemperature:
-            case Globals.Channels.HeatingUpTime:
-            case Globals.Channels.HeatingCoolingRateTemperature:
-                break;
-            case Globals.Channels.InternalHumidity:
-            case Globals.Channels.SatPressure:
-            case Globals.Channels.PartPressure:
-                color = Color.Blue;
-                break;
-            case Globals.Channels.Compensation:
-            case Globals.Channels.AverageHumidity:
-            case Globals.Channels.HumidityRising:
-            case Globals.Channels.HumidityFalling:
-            case Globals.Channels.AverageSatTemp:
-            case Globals.Channels.UsbConnection:
-            case Globals.Channels.Battery:
-            case Globals.Channels.BatteryReset:
-            case Globals.Channels.StatusCENter:
-            case Globals.Channels.StatusCWarning:
-            case Globals.Channels.StatusCDanger:
-                break;
             default:
                 color = Color.Black;
                 break;

@@ -4,8 +4,6 @@ using System.Globalization;
 using MITEZA_GLOBALS_001;
 using SOLRIBEX.Data;
 using MITEZA_PdfReport_001;
-using MITEZA_PdfReport_001.Common;
-using MITEZA_PdfReport_001.Data.Barcode;
 using MITEZA_PdfReport_001.Data.Statistics;
 using MITEZA_PdfReport_001.Report;
 

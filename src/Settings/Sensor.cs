@@ -34,7 +34,8 @@ namespace SOLRIBEX.Settings
 			M,
 			L,
 			SR,
-			MR
+			MR,
+			Ntc
 		}
 	}
 }

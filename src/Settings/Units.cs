@@ -197,7 +197,8 @@ namespace SOLRIBEX.Settings
 
 		public static void SaveToRegistry()
 		{
-			RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\FlashingGaugesT420", true);
+			// Created on a machine that has no key yet, opened for writing otherwise.
+			RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\FlashingGaugesT420");
 			// The tree is deleted and rebuilt so entries from a longer earlier list do not
 			// survive.
 			registryKey.DeleteSubKeyTree("Temperature_Units", false);

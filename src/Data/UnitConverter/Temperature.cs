@@ -1,7 +1,5 @@
 using System;
-using SOLRIBEX.Settings.Units;
-
-using OtherTemperature = MITEZA_SESSION_001.Communication.Converter.Temperature;
+using static SOLRIBEX.Settings.Units;
 
 namespace SOLRIBEX.Data.UnitConverter
 {
@@ -9,9 +7,20 @@ namespace SOLRIBEX.Data.UnitConverter
   /// Converts a reading into the chosen temperature unit.
   /// </summary>
   public class Temperature {
+    /// <summary>
+    /// val is in Celsius.
+    /// </summary>
     public static double Calc(double val, TemperatureUnit unit)
     {
-      return 0;
+      switch (unit)
+      {
+        case TemperatureUnit.F:
+          return val * 9 / 5 + 32;
+        case TemperatureUnit.K:
+          return val + 273.15;
+        default:
+          return val;
+      }
     }
   }
 }

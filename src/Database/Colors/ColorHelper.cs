@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Security.Cryptography;
 using Newtonsoft.Json;
 
@@ -14,12 +15,14 @@ namespace SOLRIBEX.Database.Colors
 
     public static List<DbColor> Get()
     {
-      return null;
+      if (!File.Exists(ColorFilename))
+        return new List<DbColor>();
+      return JsonConvert.DeserializeObject<JsonObject>(File.ReadAllText(ColorFilename)).Colors;
     }
 
     public static void Save(List<DbColor> colors)
     {
-    
+      File.WriteAllText(ColorFilename, JsonConvert.SerializeObject(new JsonObject { Colors = colors }));
     }
   }
 }

@@ -1,6 +1,3 @@
-using SOLRIBEX.Communication.Base.Datalogger;
-using SOLRIBEX.Communication.Model.Datalogger;
-using MITEZA_Communication_001.Model;
 using MITEZA_Communication_001.Parser;
 
 namespace SOLRIBEX.Communication.Parser.Datalogger

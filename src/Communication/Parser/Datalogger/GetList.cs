@@ -1,4 +1,3 @@
-using MITEZA_SESSION_001.Data;
 
 namespace SOLRIBEX.Communication.Parser.Datalogger
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using MITEZA_SESSION_001.Data;
 
 namespace SOLRIBEX.Communication.Parser.Datalogger
 {
