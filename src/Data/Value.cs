@@ -23,9 +23,15 @@ namespace SOLRIBEX.Data {
         {
             return 1;
 		}
+        /// <summary>
+        /// Converts a Celsius reading into the channel's PC unit; a channel without a unit keeps it.
+        /// </summary>
         private static double DoConversion(double a, Globals.Channels channel, bool flowrate = false)
         {
-            return 0;
+            Settings.UnitItem unit = Settings.Units.GetUnit(channel);
+            if (unit == null)
+                return a;
+            return UnitConverterTemperature.Calc(a, unit.Unit);
         }
 
         /// <summary>

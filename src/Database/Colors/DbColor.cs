@@ -18,11 +18,15 @@ namespace SOLRIBEX.Database.Colors
     
     }
     public DbColor(int argb, int id) {
-    
+      Id = id;
+      Argb = argb;
+      Color = Color.FromArgb(argb);
     }
 
     public DbColor(Color color, int id) {
-     
+      Id = id;
+      Color = color;
+      Argb = color.ToArgb();
     }
   }
 }
