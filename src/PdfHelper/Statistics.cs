@@ -49,13 +49,13 @@ public class Statistics
 
         var statisticsArea = new StatisticsArea();
         statisticsArea.Label = section.Head1;
-        // German is also the fallback for any language other than de and uk. The second line is
+        // German is also the fallback for any language other than de and en. The second line is
         // padded with spaces so the "to" date lines up under the "from" date.
         statisticsArea.SubLabel = GlobData.Config.GlobalLanguage switch
         {
             GlobalLanguage.de => $"Zeitraum: {(DateTime)section.Settings.AreaSettings["fromDate"]:yyyy-MM-dd HH:mm:ss}\r\n" +
                                  $"           {(DateTime)section.Settings.AreaSettings["toDate"]:yyyy-MM-dd HH:mm:ss}",
-            GlobalLanguage.uk => $"Timeframe: {(DateTime)section.Settings.AreaSettings["fromDate"]:yyyy-MM-dd HH:mm:ss}\r\n" +
+            GlobalLanguage.en => $"Timeframe: {(DateTime)section.Settings.AreaSettings["fromDate"]:yyyy-MM-dd HH:mm:ss}\r\n" +
                                  $"            {(DateTime)section.Settings.AreaSettings["toDate"]:yyyy-MM-dd HH:mm:ss}",
             _ => $"Zeitraum: {(DateTime)section.Settings.AreaSettings["fromDate"]:yyyy-MM-dd HH:mm:ss}\r\n" +
                  $"           {(DateTime)section.Settings.AreaSettings["toDate"]:yyyy-MM-dd HH:mm:ss}"
