@@ -24,11 +24,15 @@ namespace SOLRIBEX.Tests
         public void Dispose()
         {
             Wrapper.Connect(Wrapper.SesVar.SESSION_HANDLE, 0, null, 0, 0);
+            CutReplies(0);
             dlg.Dispose();
         }
 
         [DllImport("MITEZA_Communication_layer.dll")]
         private static extern uint TakeCommands(byte[] buffer, uint size);
+
+        [DllImport("MITEZA_Communication_layer.dll")]
+        private static extern void CutReplies(uint length);
 
         /// <summary>The commands the logger stand-in got since the last call.</summary>
         private static List<byte[]> Sent()
@@ -133,6 +137,21 @@ namespace SOLRIBEX.Tests
                 Assert.False(device.DeviceSettings.SaveDataloggerSettings(device, dlgDatalogger));
                 Assert.Single(boxes.Answered);
             }
+        }
+
+        [Fact]
+        public void AOneByteReplyIsAFailure()
+        {
+            CutReplies(1);
+            Assert.Equal(2, Update(new DeviceSettings { OffsetCh2 = 1, DisplayBrightness = 3 }).Count);
+
+            using (var dlgDatalogger = new dlgDatalogger { Text = "Logger" })
+            using (var boxes = new DialogAnswer(f => f.Text == "Logger", DialogResult.OK))
+            {
+                Assert.False(device.DeviceSettings.SaveDataloggerSettings(device, dlgDatalogger));
+                Assert.Single(boxes.Answered);
+            }
+            Assert.Equal(Cursors.Default, Cursor.Current);
         }
 
         [Fact]

@@ -104,9 +104,8 @@ public class DeviceSettings
         // Scan Period
         var resp = device.ExecCommand(new[] { (byte)'M', (byte)'I', device.Buffer[0], device.Buffer[1] });
         // A good reply begins with a length-like byte (0x06 here) followed by an echo of the
-        // payload bytes. The null and empty checks only cover part of this: a one-byte reply would
-        // fail on resp[1].
-        if ((resp == null) || (resp.Length == 0) || (resp[0] != 0x06) || (resp[1] != device.Buffer[0]) || (resp[2] != device.Buffer[1]))
+        // payload bytes. A reply too short to hold them counts as a failure.
+        if ((resp == null) || (resp.Length < 3) || (resp[0] != 0x06) || (resp[1] != device.Buffer[0]) || (resp[2] != device.Buffer[1]))
         {
             Globals.MouseNormal();
             MessageBox.Show(EN.DlgError1, dlg.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -116,7 +115,7 @@ public class DeviceSettings
         // Start/Stop Mode
         resp = device.ExecCommand(new[] { (byte)'M', (byte)'S', device.Buffer[2], device.Buffer[3], device.Buffer[4], device.Buffer[5], device.Buffer[6] });
         // This reply begins with 0x08 and echoes all five payload bytes.
-        if (resp == null || resp.Length == 0 || resp[0] != 0x08 || resp[1] != device.Buffer[2] || resp[2] != device.Buffer[3] || resp[3] != device.Buffer[4] ||
+        if (resp == null || resp.Length < 6 || resp[0] != 0x08 || resp[1] != device.Buffer[2] || resp[2] != device.Buffer[3] || resp[3] != device.Buffer[4] ||
             resp[4] != device.Buffer[5] || resp[5] != device.Buffer[6])
         {
             Globals.MouseNormal();
@@ -126,7 +125,7 @@ public class DeviceSettings
 
         // Hysteresis
         resp = device.ExecCommand(new[] { (byte)'M', (byte)'z', device.Buffer[7], device.Buffer[8] });
-        if (resp == null || resp.Length == 0 || resp[0] != 0x06 || resp[1] != device.Buffer[7] || resp[2] != device.Buffer[8])
+        if (resp == null || resp.Length < 3 || resp[0] != 0x06 || resp[1] != device.Buffer[7] || resp[2] != device.Buffer[8])
         {
             Globals.MouseNormal();
             MessageBox.Show(EN.DlgError3, dlg.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -134,7 +133,7 @@ public class DeviceSettings
         }
 
         resp = device.ExecCommand(new[] { (byte)'M', (byte)'y', device.Buffer[9], device.Buffer[10] });
-        if (resp == null || resp.Length == 0 || resp[0] != 0x06 || resp[1] != device.Buffer[9] || resp[2] != device.Buffer[10])
+        if (resp == null || resp.Length < 3 || resp[0] != 0x06 || resp[1] != device.Buffer[9] || resp[2] != device.Buffer[10])
         {
             Globals.MouseNormal();
             MessageBox.Show(EN.DlgError4, dlg.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -143,7 +142,7 @@ public class DeviceSettings
 
         resp = device.ExecCommand(new[]
             { (byte)'M', (byte)'Z', device.Buffer[11], device.Buffer[12], device.Buffer[13], device.Buffer[14] });
-        if (resp == null || resp.Length == 0 || resp[0] != 0x08 || resp[1] != device.Buffer[11] || resp[2] != device.Buffer[12] ||
+        if (resp == null || resp.Length < 5 || resp[0] != 0x08 || resp[1] != device.Buffer[11] || resp[2] != device.Buffer[12] ||
             resp[3] != device.Buffer[13] || resp[4] != device.Buffer[14])
         {
             Globals.MouseNormal();
@@ -177,7 +176,7 @@ public class DeviceSettings
         if (oldSettings.Sensor != newSettings.Sensor)
         {
             var resp = device.ExecCommand(new[] { (byte)'M', (byte)'g', (byte)(newSettings.Sensor == Type.Ntc ? 0x01 : 0x02) });
-            if ((resp == null) || (resp.Length == 0) || (resp[0] != 0x06) || ((newSettings.Sensor != Type.Ntc ? 0x02 : 0x01) != resp[1]))
+            if ((resp == null) || (resp.Length < 2) || (resp[0] != 0x06) || ((newSettings.Sensor != Type.Ntc ? 0x02 : 0x01) != resp[1]))
                 MessageBox.Show(EN.Dlg1L02, dlg.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
@@ -280,9 +279,9 @@ public class DeviceSettings
                 if (oldSettings.OffsetCh1 != newSettings.OffsetCh1)
                 {
                     // Offsets are sent in tenths as a 16-bit value in the machine's byte order.
-                    // For example, 1.5 becomes 15, sent as 0x0F 0x00. A negative offset cast to
-                    // ushort wraps around.
-                    var value = (ushort)(newSettings.OffsetCh1 * 10);
+                    // For example, 1.5 becomes 15, sent as 0x0F 0x00. A negative offset is sent in
+                    // two's complement, so -1.5 becomes 0xF1 0xFF.
+                    var value = (ushort)(short)(newSettings.OffsetCh1 * 10);
                     // device.Buffer is overwritten here. This reuses the same buffer that
                     // SaveDataloggerSettings reads its payload from.
                     device.Buffer[0] = (byte)'M';
@@ -292,14 +291,14 @@ public class DeviceSettings
                     device.Buffer[4] = BitConverter.GetBytes(value)[0];
                     device.Buffer[5] = BitConverter.GetBytes(value)[1];
                     var resp = device.ExecCommand(new[] { device.Buffer[0], device.Buffer[1], device.Buffer[2], device.Buffer[3], device.Buffer[4], device.Buffer[5] });
-                    if ((resp == null) || (resp.Length == 0) || (resp[0] != 0x06) || (resp[1] != device.Buffer[2]) || (resp[2] != device.Buffer[3]) ||
+                    if ((resp == null) || (resp.Length < 5) || (resp[0] != 0x06) || (resp[1] != device.Buffer[2]) || (resp[2] != device.Buffer[3]) ||
                         (resp[3] != device.Buffer[4]) || (resp[4] != device.Buffer[5]))
                         MessageBox.Show(EN.Dlg1L02, dlg.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
                 if (oldSettings.OffsetCh2 != newSettings.OffsetCh2)
                 {
-                    var value = (ushort)(newSettings.OffsetCh2 * 10);
+                    var value = (ushort)(short)(newSettings.OffsetCh2 * 10);
                     device.Buffer[0] = (byte)'M';
                     device.Buffer[1] = (byte)'C';
                     device.Buffer[2] = (byte)'2';
@@ -307,14 +306,14 @@ public class DeviceSettings
                     device.Buffer[4] = BitConverter.GetBytes(value)[0];
                     device.Buffer[5] = BitConverter.GetBytes(value)[1];
                     var resp = device.ExecCommand(new[] { device.Buffer[0], device.Buffer[1], device.Buffer[2], device.Buffer[3], device.Buffer[4], device.Buffer[5] });
-                    if ((resp == null) || (resp.Length == 0) || (resp[0] != 0x06) || (resp[1] != device.Buffer[2]) || (resp[2] != device.Buffer[3]) ||
+                    if ((resp == null) || (resp.Length < 5) || (resp[0] != 0x06) || (resp[1] != device.Buffer[2]) || (resp[2] != device.Buffer[3]) ||
                         (resp[3] != device.Buffer[4]) || (resp[4] != device.Buffer[5]))
                         MessageBox.Show(EN.Dlg1L02, dlg.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
                 if (oldSettings.OffsetCh3 != newSettings.OffsetCh3)
                 {
-                    var value = (ushort)(newSettings.OffsetCh3 * 10);
+                    var value = (ushort)(short)(newSettings.OffsetCh3 * 10);
                     device.Buffer[0] = (byte)'M';
                     device.Buffer[1] = (byte)'C';
                     device.Buffer[2] = (byte)'3';
@@ -322,14 +321,14 @@ public class DeviceSettings
                     device.Buffer[4] = BitConverter.GetBytes(value)[0];
                     device.Buffer[5] = BitConverter.GetBytes(value)[1];
                     var resp = device.ExecCommand(new[] { device.Buffer[0], device.Buffer[1], device.Buffer[2], device.Buffer[3], device.Buffer[4], device.Buffer[5] });
-                    if ((resp == null) || (resp.Length == 0) || (resp[0] != 0x06) || (resp[1] != device.Buffer[2]) || (resp[2] != device.Buffer[3]) ||
+                    if ((resp == null) || (resp.Length < 5) || (resp[0] != 0x06) || (resp[1] != device.Buffer[2]) || (resp[2] != device.Buffer[3]) ||
                         (resp[3] != device.Buffer[4]) || (resp[4] != device.Buffer[5]))
                         MessageBox.Show(EN.Dlg1L02, dlg.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
                 if (oldSettings.OffsetCh4 != newSettings.OffsetCh4)
                 {
-                    var value = (ushort)(newSettings.OffsetCh4 * 10);
+                    var value = (ushort)(short)(newSettings.OffsetCh4 * 10);
                     device.Buffer[0] = (byte)'M';
                     device.Buffer[1] = (byte)'C';
                     device.Buffer[2] = (byte)'4';
@@ -337,7 +336,7 @@ public class DeviceSettings
                     device.Buffer[4] = BitConverter.GetBytes(value)[0];
                     device.Buffer[5] = BitConverter.GetBytes(value)[1];
                     var resp = device.ExecCommand(new[] { device.Buffer[0], device.Buffer[1], device.Buffer[2], device.Buffer[3], device.Buffer[4], device.Buffer[5] });
-                    if ((resp == null) || (resp.Length == 0) || (resp[0] != 0x06) || (resp[1] != device.Buffer[2]) || (resp[2] != device.Buffer[3]) ||
+                    if ((resp == null) || (resp.Length < 5) || (resp[0] != 0x06) || (resp[1] != device.Buffer[2]) || (resp[2] != device.Buffer[3]) ||
                         (resp[3] != device.Buffer[4]) || (resp[4] != device.Buffer[5]))
                         MessageBox.Show(EN.Dlg1L02, dlg.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
@@ -346,13 +345,13 @@ public class DeviceSettings
             if (oldSettings.ManualCompensation != newSettings.ManualCompensation)
             {
                 // Manual compensation uses the same tenths encoding as the offsets.
-                var value = (ushort)(newSettings.ManualCompensation * 10);
+                var value = (ushort)(short)(newSettings.ManualCompensation * 10);
                 device.Buffer[0] = (byte)'M';
                 device.Buffer[1] = (byte)'K';
                 device.Buffer[2] = BitConverter.GetBytes(value)[0];
                 device.Buffer[3] = BitConverter.GetBytes(value)[1];
                 var resp = device.ExecCommand(new[] { device.Buffer[0], device.Buffer[1], device.Buffer[2], device.Buffer[3] });
-                if ((resp == null) || (resp.Length == 0) || (resp[0] != 0x06) || (resp[1] != device.Buffer[2]) || (resp[2] != device.Buffer[3]))
+                if ((resp == null) || (resp.Length < 3) || (resp[0] != 0x06) || (resp[1] != device.Buffer[2]) || (resp[2] != device.Buffer[3]))
                     MessageBox.Show(EN.Dlg1L02, dlg.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -468,7 +467,7 @@ public class DeviceSettings
             device.Buffer[1] = (byte)'b';
             device.Buffer[2] = newSettings.DisplayBrightness;
             var resp = device.ExecCommand(new[] { device.Buffer[0], device.Buffer[1], device.Buffer[2] });
-            if ((resp == null) || (resp.Length == 0) || (resp[0] != 0x05) || (resp[1] != device.Buffer[2]))
+            if ((resp == null) || (resp.Length < 2) || (resp[0] != 0x05) || (resp[1] != device.Buffer[2]))
                 MessageBox.Show(EN.Dlg1L02, dlg.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
@@ -480,7 +479,7 @@ public class DeviceSettings
             device.Buffer[1] = (byte)'d';
             device.Buffer[2] = newSettings.ScreenSaverBrightness;
             var resp = device.ExecCommand(new[] { device.Buffer[0], device.Buffer[1], device.Buffer[2] });
-            if (resp == null || resp.Length == 0 || resp[0] != 0x05 || resp[1] != device.Buffer[2])
+            if (resp == null || resp.Length < 2 || resp[0] != 0x05 || resp[1] != device.Buffer[2])
                 MessageBox.Show(EN.Dlg1L02, dlg.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
@@ -490,7 +489,7 @@ public class DeviceSettings
             device.Buffer[1] = (byte)'D';
             device.Buffer[2] = newSettings.ScreenSaverTimer;
             var resp = device.ExecCommand(new[] { device.Buffer[0], device.Buffer[1], device.Buffer[2] });
-            if ((resp == null) || (resp.Length == 0) || (resp[0] != 0x05) || (resp[1] != device.Buffer[2]))
+            if ((resp == null) || (resp.Length < 2) || (resp[0] != 0x05) || (resp[1] != device.Buffer[2]))
                 MessageBox.Show(EN.Dlg1L02, dlg.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
@@ -500,7 +499,7 @@ public class DeviceSettings
             device.Buffer[1] = (byte)'f';
             device.Buffer[2] = newSettings.Language;
             var resp = device.ExecCommand(new[] { device.Buffer[0], device.Buffer[1], device.Buffer[2] });
-            if ((resp == null) || (resp.Length == 0) || (resp[0] != 0x05) || (resp[1] != device.Buffer[2]))
+            if ((resp == null) || (resp.Length < 2) || (resp[0] != 0x05) || (resp[1] != device.Buffer[2]))
                 MessageBox.Show(EN.Dlg1L02, dlg.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
@@ -510,7 +509,7 @@ public class DeviceSettings
             device.Buffer[1] = (byte)'q';
             device.Buffer[2] = newSettings.PowerSavingMode;
             var resp = device.ExecCommand(new[] { device.Buffer[0], device.Buffer[1], device.Buffer[2] });
-            if ((resp == null) || (resp.Length == 0) || (resp[0] != 0x05) || (resp[1] != device.Buffer[2]))
+            if ((resp == null) || (resp.Length < 2) || (resp[0] != 0x05) || (resp[1] != device.Buffer[2]))
                 MessageBox.Show(EN.Dlg1L02, dlg.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
@@ -525,7 +524,7 @@ public class DeviceSettings
             device.Buffer[4] = (byte)(newSettings.EnableCh3 ? 1 : 0);
             device.Buffer[5] = (byte)(newSettings.EnableCh4 ? 1 : 0);
             var resp = device.ExecCommand(new[] { device.Buffer[0], device.Buffer[1], device.Buffer[2], device.Buffer[3], device.Buffer[4], device.Buffer[5] });
-            if ((resp == null) || (resp.Length == 0) || (resp[0] != 0x06) || (resp[1] != device.Buffer[2]) || (resp[2] != device.Buffer[3]) ||
+            if ((resp == null) || (resp.Length < 5) || (resp[0] != 0x06) || (resp[1] != device.Buffer[2]) || (resp[2] != device.Buffer[3]) ||
                 (resp[3] != device.Buffer[4]) || (resp[4] != device.Buffer[5]))
                 MessageBox.Show(EN.Dlg1L02, dlg.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
