@@ -190,7 +190,7 @@ namespace SOLRIBEX
 			{
 				// The box is modal, so the close waits for the user's answer before the session is
 				// touched.
-				FormMessageBox messageBox = new FormMessageBox(MSG_ID.getMessage(MSG_ID.ID_MSG_CLOSE_ACTIVE_SESSION_QUESTION), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+				using FormMessageBox messageBox = new FormMessageBox(MSG_ID.getMessage(MSG_ID.ID_MSG_CLOSE_ACTIVE_SESSION_QUESTION), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 				if (messageBox.ShowDialog() == DialogResult.Yes)
 				{
 					// The active session is closed before the form goes away. On No nothing is

@@ -1,6 +1,7 @@
 // Stand-in for System.Windows.Forms.DataVisualization.Charting, whose Mono assembly throws
 // NotImplementedException (seen on ChartAreas.Add): the members PdfHelper/Chart.cs uses, and a plain
-// renderer whose SaveImage draws each series as lines, scaled to the axes, into a PNG of the chart's size.
+// renderer whose SaveImage draws each series as lines, scaled to the axes, into a PNG of the chart's size,
+// and, like the control, fails on an axis whose maximum is below its minimum.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -87,14 +88,14 @@ namespace System.Windows.Forms.DataVisualization.Charting
     public class DataPoint
     {
         public double XValue;
-        public double YValue;
+        public double[] YValues;
     }
 
     public class DataPointCollection : List<DataPoint>
     {
         public DataPoint AddXY(object xValue, object yValue)
         {
-            var point = new DataPoint { XValue = ToDouble(xValue), YValue = ToDouble(yValue) };
+            var point = new DataPoint { XValue = ToDouble(xValue), YValues = new[] { ToDouble(yValue) } };
             Add(point);
             return point;
         }
@@ -117,14 +118,14 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         public void Sort(PointSortOrder order, string sortBy)
         {
-            Func<DataPoint, double> key = sortBy == "X" ? p => p.XValue : p => p.YValue;
+            Func<DataPoint, double> key = sortBy == "X" ? p => p.XValue : p => p.YValues[0];
             var sorted = order == PointSortOrder.Ascending ? Points.OrderBy(key).ToList() : Points.OrderByDescending(key).ToList();
             Points.Clear();
             Points.AddRange(sorted);
         }
     }
 
-    public class Chart
+    public class Chart : IDisposable
     {
         private const int Margin = 40;
 
@@ -141,8 +142,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
             var axisY = ChartAreas[0].AxisY;
             double minX = Bound(axisX.Minimum, points.Select(p => p.XValue), Enumerable.Min);
             double maxX = Bound(axisX.Maximum, points.Select(p => p.XValue), Enumerable.Max);
-            double minY = Bound(axisY.Minimum, points.Select(p => p.YValue), Enumerable.Min);
-            double maxY = Bound(axisY.Maximum, points.Select(p => p.YValue), Enumerable.Max);
+            double minY = Bound(axisY.Minimum, points.Select(p => p.YValues[0]), Enumerable.Min);
+            double maxY = Bound(axisY.Maximum, points.Select(p => p.YValues[0]), Enumerable.Max);
+            if (maxY < minY)
+                throw new InvalidOperationException("The axis maximum is below its minimum.");
             var area = new Rectangle(Margin, Margin, Size.Width - 2 * Margin, Size.Height - 2 * Margin);
 
             using (var bitmap = new Bitmap(Size.Width, Size.Height))
@@ -157,12 +160,16 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 {
                     var line = series.Points.Select(p => new PointF(
                         area.Left + (float)Scale(p.XValue, minX, maxX) * area.Width,
-                        area.Bottom - (float)Scale(p.YValue, minY, maxY) * area.Height)).ToArray();
+                        area.Bottom - (float)Scale(p.YValues[0], minY, maxY) * area.Height)).ToArray();
                     using (var pen = new Pen(series.Color, series.BorderWidth))
                         graphics.DrawLines(pen, line);
                 }
                 bitmap.Save(imageFileName, ImageFormat.Png);
             }
+        }
+
+        public void Dispose()
+        {
         }
 
         private static double Bound(double set, IEnumerable<double> values, Func<IEnumerable<double>, double> pick)

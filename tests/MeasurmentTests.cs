@@ -64,6 +64,11 @@ namespace SOLRIBEX.Tests
             Assert.Equal(Math.Sqrt(26.0 / 3), Stat(measurment, Temp_1, "Std"), 9);
             Assert.Null(measurment.GetStatistics(Temp_1, "Median"));
             Assert.Null(measurment.GetStatistics(Temp_3, "Average"));
+
+            // A channel with no rows has no statistics.
+            measurment.Values.Clear();
+            measurment.CalculateStatistics();
+            Assert.Null(measurment.GetStatistics(Temp_1, "Average"));
         }
 
         [Fact]

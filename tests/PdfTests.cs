@@ -78,6 +78,26 @@ namespace SOLRIBEX.Tests
             var statistics = Assert.Single(section.Statistics);
             Assert.Equal("1.00", statistics.Stat1Label);
             Assert.Equal("99.50", statistics.Stat3Label);
+
+            // A section with no value at all still gets its chart.
+            var empty = measurment.PdfReport.Sections[1];
+            empty.Events.ForEach(e => e.Name = "n/a");
+            measurment.PdfReport.Render();
+            Assert.NotNull(empty.Chart);
+        }
+
+        [Fact]
+        public void MovingAverageMarkersAddAnAverageLine()
+        {
+            var measurment = MeasurmentTests.TwoChannels();
+            measurment.PreparePdf();
+            var section = measurment.PdfReport.Sections[0];
+            section.Events.Add(new DocEvent { Name = "zzAvgTemp20", Description = section.Events[0].Description });
+
+            measurment.PdfReport.Render();
+
+            Assert.True(HasLineInColumn((Bitmap)section.Chart, 750));
+            Assert.Equal("4.00", Assert.Single(section.Statistics).Stat2Label);
         }
 
         [Fact]

@@ -5,7 +5,7 @@ using static SOLRIBEX.Globals;
 namespace SOLRIBEX.Data
 {
   /// <summary>
-  /// Holds the four statistics for one channel, built at construction from DataValues.
+  /// Holds the four statistics for one channel (none when it has no rows), built at construction from DataValues.
   /// </summary>
   public class Statistics
   {
@@ -41,9 +41,15 @@ namespace SOLRIBEX.Data
       var data = from x in DataValues
                    select x.Values[this.Index];
 
+      // A channel with no rows has no statistics.
+      if (!data.Any())
+      {
+        Values = new List<StatisticsValue>();
+        return;
+      }
+
       StatisticsValue avg = new StatisticsValue();
       avg.Name = "Average";
-      // Average, Max and Min throw on an empty list, so a channel with no rows fails here.
       avg.Value = data.Average();
       avg.Type = typeof(double);
 

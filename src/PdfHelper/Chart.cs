@@ -27,7 +27,7 @@ public class Chart
         var channel = (Globals.Channels)section.Settings.AreaSettings["Channel"];
         var chartMinMax = section.Settings.AreaSettings["ChartMinMax"] as List<ChannelValue>;
 
-        var ch = new System.Windows.Forms.DataVisualization.Charting.Chart();
+        using var ch = new System.Windows.Forms.DataVisualization.Charting.Chart();
         ch.Size = new System.Drawing.Size(1000, 600);
         ch.BackColor = System.Drawing.Color.White;
         ch.ChartAreas.Add("Main");
@@ -99,21 +99,21 @@ public class Chart
             if (Math.Round(value, 2) < minY)
                 minY = (int)Math.Round(value, 0);
 
-            // These add the same single moving-average event once for every measurement point, at
-            // one fixed timestamp.
+            // Each measurement point adds the average of the last 20 and 120 points up to it.
             if (points != null)
             {
-                time = DateTime.Parse(points.Description);
-                ch.Series["20p Moving Average"].Points.AddXY(time, points.Name);
+                ch.Series["20p Moving Average"].Points.AddXY(time, ch.Series["A"].Points.Skip(ch.Series["A"].Points.Count - 20).Average(p => p.YValues[0]));
             }
 
             if (points2 != null)
             {
-                time = DateTime.Parse(points2.Description);
-                ch.Series["120p Moving Average"].Points.AddXY(time, points2.Name);
+                ch.Series["120p Moving Average"].Points.AddXY(time, ch.Series["A"].Points.Skip(ch.Series["A"].Points.Count - 120).Average(p => p.YValues[0]));
             }
         }
 
+        // With no points the bounds start at 0.
+        if (maxY < minY)
+            maxY = minY = 0;
         var idx = 0;
         // The Y interval is a quarter of the integer range, and the axis is padded by one interval
         // on each side. For example, min 20 and max 32 give an interval of 3 and an axis from 17

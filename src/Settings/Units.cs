@@ -83,7 +83,7 @@ namespace SOLRIBEX.Settings
 		{
 			// Opened read-only; if the key is missing, registryKey is null and the call below
 			// throws into the catch.
-			RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\FlashingGaugesT420", false);
+			using RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\FlashingGaugesT420", false);
 			try
 			{
 				using (RegistryKey registry = registryKey.OpenSubKey("Temperature_Units"))
@@ -198,7 +198,7 @@ namespace SOLRIBEX.Settings
 		public static void SaveToRegistry()
 		{
 			// Created on a machine that has no key yet, opened for writing otherwise.
-			RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\FlashingGaugesT420");
+			using RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\FlashingGaugesT420");
 			// The tree is deleted and rebuilt so entries from a longer earlier list do not
 			// survive.
 			registryKey.DeleteSubKeyTree("Temperature_Units", false);
