@@ -102,12 +102,12 @@ public class Chart
             // Each measurement point adds the average of the last 20 and 120 points up to it.
             if (points != null)
             {
-                ch.Series["20p Moving Average"].Points.AddXY(time, ch.Series["A"].Points.Skip(ch.Series["A"].Points.Count - 20).Average(p => p.YValues[0]));
+                ch.Series["20p Moving Average"].Points.AddXY(time, MovingAverage(20));
             }
 
             if (points2 != null)
             {
-                ch.Series["120p Moving Average"].Points.AddXY(time, ch.Series["A"].Points.Skip(ch.Series["A"].Points.Count - 120).Average(p => p.YValues[0]));
+                ch.Series["120p Moving Average"].Points.AddXY(time, MovingAverage(120));
             }
         }
 
@@ -138,5 +138,14 @@ public class Chart
         ch.Size = new Size(width, 400);
         ch.SaveImage(file, ChartImageFormat.Png);
         chart = Image.FromFile(file);
+
+        // The average of the last count points of the main series, read by index so that each
+        // point costs count steps, not the length of the series.
+        double MovingAverage(int count)
+        {
+            var main = ch.Series["A"].Points;
+            var first = Math.Max(0, main.Count - count);
+            return Enumerable.Range(first, main.Count - first).Average(i => main[i].YValues[0]);
+        }
     }
 }
