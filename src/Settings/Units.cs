@@ -86,17 +86,17 @@ namespace SOLRIBEX.Settings
 			using RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\FlashingGaugesT420", false);
 			try
 			{
-				using (RegistryKey registry = registryKey.OpenSubKey("Temperature_Units"))
+				using (RegistryKey unitsKey = registryKey.OpenSubKey("Temperature_Units"))
 				{
-					using (RegistryKey item = registry.OpenSubKey("PC_Unit"))
+					using (RegistryKey pcUnitKey = unitsKey.OpenSubKey("PC_Unit"))
 					{
-						if (item == null)
+						if (pcUnitKey == null)
 						{
 							Units.PcUnits.Clear();
 						}
 						else
 						{
-							foreach (string name in item.GetValueNames())
+							foreach (string name in pcUnitKey.GetValueNames())
 							{
 								// Each entry is driven by its Time_NN value; Channel_NN and
 								// Unit_NN with the same number must also exist.
@@ -107,8 +107,8 @@ namespace SOLRIBEX.Settings
 										'_'
 									})[1]);
 									Globals.Time time = new Globals.Time();
-									int num = Convert.ToInt32(item.GetValue(string.Format("Channel_{0:00}", seq)));
-									string timeValue = item.GetValue(string.Format("Time_{0:00}", seq)) as string;
+									int channelNumber = Convert.ToInt32(pcUnitKey.GetValue(string.Format("Channel_{0:00}", seq)));
+									string timeValue = pcUnitKey.GetValue(string.Format("Time_{0:00}", seq)) as string;
 									// Time is stored as "avg_peak_holdMax_holdMin_alarmDly", e.g.
 									// "10_5_0_0_3".
 									time.AvgTime = Convert.ToInt32(timeValue.Split(new char[]
@@ -133,12 +133,12 @@ namespace SOLRIBEX.Settings
 									})[4]);
 									// Stored channels are one-based, so 0 marks an unused slot and
 									// 3 becomes the channel with value 2.
-									if (num > 0)
+									if (channelNumber > 0)
 									{
 										Units.PcUnits.Add(new UnitItem
 										{
-											Channel = (Globals.Channels)(num - 1),
-											Unit = (Units.TemperatureUnit)((int)item.GetValue(string.Format("Unit_{0:00}", seq))),
+											Channel = (Globals.Channels)(channelNumber - 1),
+											Unit = (Units.TemperatureUnit)((int)pcUnitKey.GetValue(string.Format("Unit_{0:00}", seq))),
 											Time = time
 										});
 									}
@@ -149,9 +149,9 @@ namespace SOLRIBEX.Settings
 					// Registry value order is not guaranteed, so entries are sorted by channel
 					// after loading.
 					Units.PcUnits.Sort((UnitItem u1, UnitItem u2) => u1.Channel.CompareTo(u2.Channel));
-					using (RegistryKey item2 = registry.OpenSubKey("TDS_Unit"))
+					using (RegistryKey tdsUnitKey = unitsKey.OpenSubKey("TDS_Unit"))
 					{
-						if (item2 == null || item2.ValueCount == 0)
+						if (tdsUnitKey == null || tdsUnitKey.ValueCount == 0)
 						{
 							// With no device entries, channel default is added in Celsius, which
 							// also saves to the registry.
@@ -159,21 +159,21 @@ namespace SOLRIBEX.Settings
 						}
 						else
 						{
-							foreach (string name2 in item2.GetValueNames())
+							foreach (string name in tdsUnitKey.GetValueNames())
 							{
-								if (name2.StartsWith("Channel"))
+								if (name.StartsWith("Channel"))
 								{
-									int seq2 = Convert.ToInt32(name2.Split(new char[]
+									int seq = Convert.ToInt32(name.Split(new char[]
 									{
 										'_'
 									})[1]);
-									int num2 = Convert.ToInt32(item2.GetValue(string.Format("Channel_{0:00}", seq2)));
-									if (num2 > 0)
+									int channelNumber = Convert.ToInt32(tdsUnitKey.GetValue(string.Format("Channel_{0:00}", seq)));
+									if (channelNumber > 0)
 									{
 										Units.TdsUnits.Add(new UnitItem
 										{
-											Channel = (Globals.Channels)(num2 - 1),
-											Unit = (Units.TemperatureUnit)((int)item2.GetValue(string.Format("Unit_{0:00}", seq2))),
+											Channel = (Globals.Channels)(channelNumber - 1),
+											Unit = (Units.TemperatureUnit)((int)tdsUnitKey.GetValue(string.Format("Unit_{0:00}", seq))),
 											Time = new Globals.Time()
 										});
 									}
@@ -202,28 +202,26 @@ namespace SOLRIBEX.Settings
 			// The tree is deleted and rebuilt so entries from a longer earlier list do not
 			// survive.
 			registryKey.DeleteSubKeyTree("Temperature_Units", false);
-			using (RegistryKey pcUnit = registryKey.CreateSubKey("Temperature_Units"))
+			using (RegistryKey unitsKey = registryKey.CreateSubKey("Temperature_Units"))
 			{
-				using (RegistryKey unit = pcUnit.CreateSubKey("PC_Unit"))
+				using (RegistryKey pcUnitKey = unitsKey.CreateSubKey("PC_Unit"))
 				{
 					for (int i = 0; i < Units.PcUnits.Count; i++)
 					{
 						// Slot numbers restart at 01 in list order, and channels are written
 						// one-based.
-						unit.SetValue(string.Format("Channel_{0:00}", i + 1), (int)(Units.PcUnits[i].Channel + 1), RegistryValueKind.DWord);
-						unit.SetValue(string.Format("Unit_{0:00}", i + 1), (int)Units.PcUnits[i].Unit, RegistryValueKind.DWord);
-						RegistryValueKind valueKind = RegistryValueKind.String;
-						string name = string.Format("Time_{0:00}", i + 1);
+						pcUnitKey.SetValue(string.Format("Channel_{0:00}", i + 1), (int)(Units.PcUnits[i].Channel + 1), RegistryValueKind.DWord);
+						pcUnitKey.SetValue(string.Format("Unit_{0:00}", i + 1), (int)Units.PcUnits[i].Unit, RegistryValueKind.DWord);
 						Globals.Time time = Units.PcUnits[i].Time;
-						unit.SetValue(name, time.AvgTime + "_" + time.PeakTime + "_" + time.HoldMaxTime + "_" + time.HoldMinTime + "_" + time.AlarmDlyTime, valueKind);
+						pcUnitKey.SetValue(string.Format("Time_{0:00}", i + 1), time.AvgTime + "_" + time.PeakTime + "_" + time.HoldMaxTime + "_" + time.HoldMinTime + "_" + time.AlarmDlyTime, RegistryValueKind.String);
 					}
 				}
-				using (RegistryKey tunit = pcUnit.CreateSubKey("TDS_Unit"))
+				using (RegistryKey tdsUnitKey = unitsKey.CreateSubKey("TDS_Unit"))
 				{
 					for (int j = 0; j < Units.TdsUnits.Count; j++)
 					{
-						tunit.SetValue(string.Format("Channel_{0:00}", j + 1), (int)(Units.TdsUnits[j].Channel + 1), RegistryValueKind.DWord);
-						tunit.SetValue(string.Format("Unit_{0:00}", j + 1), (int)Units.TdsUnits[j].Unit, RegistryValueKind.DWord);
+						tdsUnitKey.SetValue(string.Format("Channel_{0:00}", j + 1), (int)(Units.TdsUnits[j].Channel + 1), RegistryValueKind.DWord);
+						tdsUnitKey.SetValue(string.Format("Unit_{0:00}", j + 1), (int)Units.TdsUnits[j].Unit, RegistryValueKind.DWord);
 					}
 				}
 			}
