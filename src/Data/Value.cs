@@ -26,12 +26,12 @@ namespace SOLRIBEX.Data {
         /// <summary>
         /// Converts a Celsius reading into the channel's PC unit; a channel without a unit keeps it.
         /// </summary>
-        private static double DoConversion(double a, Globals.Channels channel, bool flowrate = false)
+        private static double DoConversion(double val, Globals.Channels channel, bool flowrate = false)
         {
             Settings.UnitItem unit = Settings.Units.GetUnit(channel);
             if (unit == null)
-                return a;
-            return UnitConverterTemperature.Calc(a, unit.Unit);
+                return val;
+            return UnitConverterTemperature.Calc(val, unit.Unit);
         }
 
         /// <summary>

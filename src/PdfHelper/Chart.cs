@@ -61,11 +61,11 @@ public class Chart
 
         // Events with these two names hold moving-average data, not measurements. Their series are
         // only added when such an event exists, and the loop below relies on that.
-        var points2 = section.Events.FirstOrDefault(x => x.Name == "zzAvgTemp120");
-        if (points2 != null)
+        var avg120Marker = section.Events.FirstOrDefault(x => x.Name == "zzAvgTemp120");
+        if (avg120Marker != null)
             ch.Series.Add("120p Moving Average");
-        var points = section.Events.FirstOrDefault(x => x.Name == "zzAvgTemp20");
-        if (points != null)
+        var avg20Marker = section.Events.FirstOrDefault(x => x.Name == "zzAvgTemp20");
+        if (avg20Marker != null)
             ch.Series.Add("20p Moving Average");
 
         ch.ChartAreas["Main"].AxisX.LabelStyle.Format = "dd.MM.yyyy HH:mm:ss";
@@ -100,12 +100,12 @@ public class Chart
                 minY = (int)Math.Round(value, 0);
 
             // Each measurement point adds the average of the last 20 and 120 points up to it.
-            if (points != null)
+            if (avg20Marker != null)
             {
                 ch.Series["20p Moving Average"].Points.AddXY(time, MovingAverage(20));
             }
 
-            if (points2 != null)
+            if (avg120Marker != null)
             {
                 ch.Series["120p Moving Average"].Points.AddXY(time, MovingAverage(120));
             }
@@ -114,16 +114,15 @@ public class Chart
         // With no points the bounds start at 0.
         if (maxY < minY)
             maxY = minY = 0;
-        var idx = 0;
         // The Y interval is a quarter of the integer range, and the axis is padded by one interval
         // on each side. For example, min 20 and max 32 give an interval of 3 and an axis from 17
         // to 35. A range under 4, or no points at all, falls back to an interval of 1.
-        var goodMin = Math.Abs(maxY - minY) / 4;
-        if (goodMin <= 0)
-            goodMin = 1;
-        ch.ChartAreas[idx].AxisY.Interval = goodMin;
-        ch.ChartAreas[idx].AxisY.Minimum = minY - goodMin;
-        ch.ChartAreas[idx].AxisY.Maximum = maxY + goodMin;
+        var interval = Math.Abs(maxY - minY) / 4;
+        if (interval <= 0)
+            interval = 1;
+        ch.ChartAreas["Main"].AxisY.Interval = interval;
+        ch.ChartAreas["Main"].AxisY.Minimum = minY - interval;
+        ch.ChartAreas["Main"].AxisY.Maximum = maxY + interval;
 
         // Points are added in event order, so they are sorted by time here so the line does not
         // zigzag back and forth.

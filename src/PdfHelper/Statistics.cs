@@ -22,7 +22,7 @@ public class Statistics
 
         // Every entry uses channel 0 because a section covers a single channel. The channel value
         // read above is not used here.
-        var lst = new List<(int channel, DateTime dateTime, double value)>();
+        var values = new List<(int channel, DateTime dateTime, double value)>();
         foreach (var line in section.Events)
         {
             if (line.Name is "zzAvgTemp20" or "zzAvgTemp120")
@@ -38,11 +38,11 @@ public class Statistics
 
             var time = DateTime.Parse(line.Description);
 
-            lst.Add((0, time, value));
+            values.Add((0, time, value));
         }
 
         // Utils.CalcStatistics receives whatever values survived the filter, which may be none.
-        var statisticsValues = Utils.CalcStatistics(lst);
+        var statisticsValues = Utils.CalcStatistics(values);
         var minValue = statisticsValues.min.value;
         var maxValue = statisticsValues.max.value;
         var avgValue = statisticsValues.avg;
