@@ -37,9 +37,9 @@ namespace SOLRIBEX.Data
     public void Calc()
     {
       // Index selects the column in each row, so every row needs at least Index + 1 channel
-      // values.
-      var data = from x in DataValues
-                   select x.Values[this.Index];
+      // values. The column is read once into a list, since the deviation below counts it for each value.
+      var data = (from x in DataValues
+                   select x.Values[this.Index]).ToList();
 
       // A channel with no rows has no statistics.
       if (!data.Any())
